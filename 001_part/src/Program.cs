@@ -1,10 +1,7 @@
 using System;
 
-internal static class Program
+internal static partial class Program
 {
-  private static void Main()
-  {
-  }
 }
 
 internal sealed class Kosc
@@ -28,10 +25,21 @@ internal sealed class Kosc
   public int IdentyfikatorPliku => identyfikatorPliku;
   public bool Dostepna => dostepna;
     public string NazwaPliku => nazwaPliku;
+  public Kosc(int liczbaOczek)
+  {
+    this.liczbaOczek = liczbaOczek;
+    UstawPlik();
+    idKostki = ++liczbaInstancji;
+  }
+  public Kosc() : this(0)
+  {
+    Rzut();
+  }
   public void Rzut()
   {
-    // Next(6) returns 0 to 5, so adding one gives 1 to 6. Until the first roll the value stays 0.
+    // Next(6) returns 0 to 5, so adding one gives 1 to 6.
     liczbaOczek = random.Next(6) + 1;
+    UstawPlik();
   }
 
   /// <summary>
@@ -39,5 +47,23 @@ internal sealed class Kosc
   /// </summary>
   public void Blokuj() {
     dostepna = false;
+  }
+
+  public string WartoscSlownie() => liczbaOczek switch
+  {
+    1 => "jeden",
+    2 => "dwa",
+    3 => "trzy",
+    4 => "cztery",
+    5 => "pięć",
+    6 => "sześć",
+    _ => "nieprawidłowa wartość"
+  };
+
+  // Obrazek pokazuje ściankę o tylu oczkach, ile ich ma kość.
+  void UstawPlik()
+  {
+    identyfikatorPliku = liczbaOczek;
+    nazwaPliku = $"kosc{identyfikatorPliku}.png";
   }
 }

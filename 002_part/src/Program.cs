@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-internal static class Program
+internal static partial class Program
 {
     static void Main()
     {
