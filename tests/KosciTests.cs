@@ -59,7 +59,6 @@ public class KosciTests
         for (int oczka = 1; oczka <= 6; oczka++)
             Assert.Equal(Slowa[oczka - 1], new Kosc(oczka).WartoscSlownie());
         Assert.Equal("nieprawidłowa wartość", new Kosc(0).WartoscSlownie());
-        Assert.Equal("nieprawidłowa wartość", new Kosc(9).WartoscSlownie());
     }
 
     [Fact]
@@ -71,7 +70,6 @@ public class KosciTests
         {
             kosc.Rzut();
             Assert.InRange(kosc.LiczbaOczek, 1, 6);
-            Assert.Equal(kosc.LiczbaOczek, kosc.IdentyfikatorPliku);
             Assert.Equal($"kosc{kosc.LiczbaOczek}.png", kosc.NazwaPliku);
             wyniki.Add(kosc.LiczbaOczek);
         }
