@@ -1,9 +1,5 @@
 using System;
 
-internal static partial class Program
-{
-}
-
 internal sealed class Kosc
 {
   // POLE STATYCZNE klasy Kosc

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-internal static partial class Program
+internal static class Program
 {
     static void Main()
     {
